@@ -1,0 +1,27 @@
+// Stand-in for the till program's plug-in API, which only the host program supplies: just the
+// members this library calls. Each log call is written at once as a line to standard output.
+using System;
+
+namespace Resto.Front.Api
+{
+    public interface ILog
+    {
+        void Info(string message);
+        void Warn(string message);
+        void Error(string message);
+        void Error(string message, Exception exception);
+    }
+
+    public static class PluginContext
+    {
+        public static ILog Log { get; } = new ConsoleLog();
+
+        private class ConsoleLog : ILog
+        {
+            public void Info(string message) => Console.WriteLine("INFO " + message);
+            public void Warn(string message) => Console.WriteLine("WARN " + message);
+            public void Error(string message) => Console.WriteLine("ERROR " + message);
+            public void Error(string message, Exception exception) => Console.WriteLine("ERROR " + message + " " + exception);
+        }
+    }
+}
