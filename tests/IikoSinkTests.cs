@@ -34,13 +34,15 @@ namespace Plugin.Extension.Tests
                 log.Error("plain error");
                 log.Information("info");
                 log.Warning(new InvalidOperationException("hidden"), "careful");
+                log.Fatal(new InvalidOperationException("down"), "fatal");
             });
 
-            Assert.Equal(4, lines.Length);
+            Assert.Equal(5, lines.Length);
             Assert.StartsWith("ERROR failed System.InvalidOperationException: boom", lines[0]);
             Assert.Equal("ERROR plain error", lines[1]);
             Assert.Equal("INFO info", lines[2]);
             Assert.Equal("WARN careful", lines[3]);
+            Assert.StartsWith("ERROR fatal System.InvalidOperationException: down", lines[4]);
         }
 
         [Fact]

@@ -15,20 +15,20 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Debug, Verbose and Fatal are not matched above, so they fall through to Warn.
+        /// Fatal is logged as Error; Debug and Verbose are not matched above, so they fall through to Warn.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
             // The message is rendered once, with the template already filled in, before any level
             // branching.
             var msg = logEvent.RenderMessage(_formatProvider);
-            // The exception is passed on only for Error events; exceptions on other levels are
+            // The exception is passed on only for Error and Fatal events; exceptions on other levels are
             // dropped.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(msg, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(msg);
             }
